@@ -153,11 +153,13 @@ namespace ElteFen.ReportBases
 				get{return mFilter;}
 				set{mFilter = value;}
 			}
-			public DataView GetSource(DataTable dt)
+			public DataView GetSource(DataView source)
 			{
-				DataView view = new DataView(dt);
-				view.RowFilter = Filter;
-				return view;
+				// The group's rows are those of the source view, under its own RowFilter and Sort.
+				string filter = Filter;
+				if(source.RowFilter!=null && source.RowFilter!="")
+					filter = "(" + source.RowFilter + ") and (" + Filter + ")";
+				return new DataView(source.Table, filter, source.Sort, source.RowStateFilter);
 			}
 
 		}
@@ -179,9 +181,11 @@ namespace ElteFen.ReportBases
 			GroupItem item = null;
 			if(ListTemplate!=null)
 				ListTemplate.ItemBound+=new EventItemBound(DataItemBound);
-			// Hashtable enumeration order is not the order in which groups first appear in the
-			// data.
-			foreach(object item1 in _GroupItems.Keys)
+			// Groups are bound in the order in which they first appear in DataSource.
+			System.Collections.SortedList groupKeys = new System.Collections.SortedList();
+			foreach(GroupItem group in _GroupItems.Values)
+				groupKeys.Add(group.ParentIndex, group.Filter);
+			foreach(object item1 in groupKeys.Values)
 			{
 				item = (GroupItem)_GroupItems[item1];
 				foreach(RowItem ri in Heard)
@@ -199,9 +203,7 @@ namespace ElteFen.ReportBases
 				if(ListTemplate!=null)
 				{
 					ListTemplate.RowIndex = RowIndex;
-					// Each group's list re-filters the underlying table, not the view. Any
-					// RowFilter or sort on DataSource is not carried into the list.
-					ListTemplate.DataSource = item.GetSource(DataSource.Table);
+					ListTemplate.DataSource = item.GetSource(DataSource);
 					ListTemplate.RowIndex = RowIndex;
 					ListTemplate.BindData();
 					RowIndex = ListTemplate.RowIndex;

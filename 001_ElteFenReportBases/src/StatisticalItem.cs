@@ -119,13 +119,13 @@ namespace ElteFen.ReportBases
 			if(e.IsListItem)
 			{
 				DataRowView draw = (DataRowView)e.DataItem;
+				// Only rows whose value is added are counted. For example, values 4, DBNull and
+				// 8 give a sum of 12 over a count of 2, so the average is 6.
 				if(draw!=null && draw[Value.ToString()]!=System.DBNull.Value)
 				{
 					_Sum +=double.Parse(draw[Value.ToString()].ToString());
+					_Count++;
 				}
-				// The count includes rows whose value is DBNull. For example, values 4, DBNull and
-				// 8 give a sum of 12 over a count of 3, so the average is 4, not 6.
-				_Count++;
 			}		
 		}
 

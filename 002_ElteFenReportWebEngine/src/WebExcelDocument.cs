@@ -140,7 +140,7 @@ namespace ElteFen.ReportWebEngine
             {
                 this._JScript.Append(string.Format("_Range.RowHeight={0};\n", cell.Style.Height));
             }
-            if (cell.Style.BorderStyle == BorderStyle.Rectangle)
+            if (cell.Style.BorderStyle == BorderStyle.All)
             {
                 this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 5, -4142));
                 this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 6, -4142));
@@ -154,7 +154,7 @@ namespace ElteFen.ReportWebEngine
                 this._JScript.Append(string.Format("_Range.Borders({0}).Weight = {1};\n", 8, cell.Style.BorderWidth));
                 // Border colours are written only when BorderColor is not Automatic. Otherwise the
                 // spreadsheet application's default colour stays.
-                if (cell.Style.BorderColor != Color.Automatic)
+                if (cell.Style.BorderColor != Color.none)
                 {
                     this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 9, cell.Style.BorderColor.GetHashCode()));
                     this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 7, cell.Style.BorderColor.GetHashCode()));
@@ -204,7 +204,7 @@ namespace ElteFen.ReportWebEngine
             // Horizontal alignment is always written. Vertical alignment is skipped when it is
             // Center.
             this._JScript.Append(string.Format("_Range.HorizontalAlignment={0};\n", cell.Style.Horizontal.GetHashCode()));
-            if (cell.Style.Vertical != VAlignType.Center)
+            if (cell.Style.Vertical != VerticalAlignment.Center)
             {
                 this._JScript.Append(string.Format("_Range.VerticalAlignment={0};\n", cell.Style.Vertical.GetHashCode()));
             }
