@@ -79,7 +79,12 @@ namespace ElteFen.ReportTests
 			footer.CreateMax("D", "Pay");
 			footer.CreateMin("E", "Pay");
 
-			Assert.Equal(new[] { "1:Pay list|", "2:n0|4|", "3:n1||", "4:n2|8|", "5:3|12|6|8|4|" }, Bind(document));
+			string[] rows = Bind(document).ToArray();
+			Assert.Equal(new[] { "1:Pay list|", "2:n0|4|", "3:n1||", "4:n2|8|", "5:3|12|6|8|4|" }, rows);
+
+			// Bound again, each list row is raised once and the totals start again.
+			document.RowIndex = 1;
+			Assert.Equal(rows, Bind(document));
 		}
 
 		[Fact]
@@ -104,6 +109,7 @@ namespace ElteFen.ReportTests
 			table.Rows.Add("Ops", "x", -4);
 			table.Rows.Add("Dev", "d", 1);
 			table.Rows.Add("Ops", "c", 2);
+			table.Rows.Add(DBNull.Value, "e", 9);
 			GroupTemplate report = new GroupTemplate();
 			report.DataSource = new DataView(table, "Pay > 0", "Dept, Pay", DataViewRowState.CurrentRows);
 			report.GroupFields.Add("Dept");
@@ -113,7 +119,15 @@ namespace ElteFen.ReportTests
 			report.ListTemplate = list;
 			report.Footer.CreateItem().Cells.CreateSum("A", "Pay");
 
-			Assert.Equal(new[] { "1:Dev|", "2:d|", "3:b|", "4:6|", "5:Ops|", "6:c|", "7:a|", "8:5|" }, Bind(report));
+			string[] expected = { "1:|", "2:e|", "3:9|", "4:Dev|", "5:d|", "6:b|", "7:6|", "8:Ops|", "9:c|", "10:a|", "11:5|" };
+			Assert.Equal(expected, Bind(report));
+
+			// Bound again, each list row is raised once; over a smaller view, only its groups remain.
+			report.RowIndex = 1;
+			Assert.Equal(expected, Bind(report));
+			report.RowIndex = 1;
+			report.DataSource = new DataView(table, "Dept = 'Ops' and Pay > 0", "Pay", DataViewRowState.CurrentRows);
+			Assert.Equal(new[] { "1:Ops|", "2:c|", "3:a|", "4:5|" }, Bind(report));
 		}
 
 		[Fact]

@@ -82,7 +82,7 @@ namespace ElteFen.ReportBases
 		{
 			// A null value yields an empty string, not null, so callers always receive an object.
 			if(Value==null)return "";
-			return Value.ToString();
+			return GetFormatValue(Value);
 		}
 		/// <summary>
 		/// Applies Format through string.Format, so Format must use placeholders such as "{0:N2}".

@@ -46,6 +46,16 @@ namespace ElteFen.ReportBases
 		protected override void OnBindData()
 		{
 			ItemBoundArgs ds;
+			// Totals start again on each bind, so binding the document again does not add to the
+			// last bind's totals.
+			foreach(RowItem ri in Footer)
+			{
+				foreach(CellItem cell in ri.Cells)
+				{
+					if(cell is StatisticalItem)
+						((StatisticalItem)cell).Clear();
+				}
+			}
 			foreach(RowItem ri in Heard)
 			{
 				ds = new ItemBoundArgs();
@@ -59,8 +69,9 @@ namespace ElteFen.ReportBases
 			// each list row before the writer does.
 			if(mListTemplate!=null)
 			{
-				// The handler is added on every bind. Binding the same document twice makes each
-				// list row raise twice and be totalled twice.
+				// The handler is removed before it is added, so binding the same document again
+				// raises each list row once.
+				mListTemplate.ItemBound-=new EventItemBound(DataItemBound);
 				mListTemplate.ItemBound+=new EventItemBound(DataItemBound);
 				mListTemplate.DataSource = DataSource;
 				// The row counter is handed over and then read back, so footer rows continue
@@ -173,14 +184,17 @@ namespace ElteFen.ReportBases
 		/// </summary>
 		protected override void OnBindData()
 		{
-			// Groups accumulate in _GroupItems across calls, so binding again keeps earlier
-			// groups.
+			// Groups are found again from DataSource on each bind.
+			_GroupItems.Clear();
 			analyseData();
 
 			ItemBoundArgs ds;
 			GroupItem item = null;
 			if(ListTemplate!=null)
+			{
+				ListTemplate.ItemBound-=new EventItemBound(DataItemBound);
 				ListTemplate.ItemBound+=new EventItemBound(DataItemBound);
+			}
 			// Groups are bound in the order in which they first appear in DataSource.
 			System.Collections.SortedList groupKeys = new System.Collections.SortedList();
 			foreach(GroupItem group in _GroupItems.Values)
@@ -255,10 +269,14 @@ namespace ElteFen.ReportBases
 					// Single quotes are doubled so the value can sit inside a quoted RowFilter
 					// literal. For example, O'Neil becomes 'O''Neil'.
 					string fieldvalue = drv[fieldname].ToString().Replace("'", "''");
+					// A DBNull value is matched with "is null", as no literal equals it.
+					string condition = fieldname + "='" + fieldvalue + "'";
+					if(drv[fieldname]==System.DBNull.Value)
+						condition = fieldname + " is null";
 					if(str==null)
-						str = fieldname + "='" + fieldvalue + "'";
+						str = condition;
 					else
-						str = str + " and " + fieldname + "='" + fieldvalue + "'";
+						str = str + " and " + condition;
 				
 				}
 				// The filter text is also the key, so records with equal group values share one

@@ -73,10 +73,11 @@ namespace ElteFen.ReportWebEngine
                 this._JScript.Append(string.Format(" _Excel.Sheets('{0}').Select;\n", "sheet1"));
                 this.SetSheet("sheet1");
                 // BindData raises ItemBound once per row, and the handler writes that row's cells.
-                // The handler is never detached, so the template keeps a reference to this
+                // The handler is detached afterwards, so a later bind does not write into this
                 // instance.
                 this.DataTemplate.ItemBound += new EventItemBound(this.Template_ItemBound);
                 this.DataTemplate.BindData();
+                this.DataTemplate.ItemBound -= new EventItemBound(this.Template_ItemBound);
                 this._JScript.Append("</script>\n");
             }
             return this._JScript.ToString();
