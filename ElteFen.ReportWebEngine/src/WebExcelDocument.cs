@@ -8,7 +8,7 @@ namespace ElteFen.ReportWebEngine
     {
         public const string CreateExcel = "var _Excel=new ActiveXObject('Excel.Application');\n var _Sheet;\n var _Rang;\n";
         public const string AddWorkBook = "_Excel.WorkBooks.Add();\n";
-        public const string ExcelVisuble = "_Excel.Visible = true;\n";
+        public const string ExcelVisible = "_Excel.Visible = true;\n";
         public const string SetSheet = "_Sheet=_Excel.Sheets('{0}');\n";
         public const string SetRange = "_Range=_Sheet.Range('{0}');\n";
         public const string SheetSelect = " _Excel.Sheets('{0}').Select;\n";
@@ -34,7 +34,7 @@ namespace ElteFen.ReportWebEngine
 
     public class WebExcelDocument
     {
-        private const int xlNode = -4142;
+        private const int xlNone = -4142;
         private const int xlContinuous = 1;
         private StringBuilder _JScript = new StringBuilder();
         private PrintDocument mDataTemplate = new PrintDocument();
@@ -65,12 +65,12 @@ namespace ElteFen.ReportWebEngine
             if (this.DataTemplate != null)
             {
                 this._JScript.Append("<script>\n");
-                this._JScript.Append("var _Excel=new ActiveXObject('Excel.Application');\n var _Sheet;\n var _Rang;\n");
-                this._JScript.Append("_Excel.WorkBooks.Add();\n");
-                this._JScript.Append("_Excel.Visible = true;\n");
+                this._JScript.Append(Commands.CreateExcel);
+                this._JScript.Append(Commands.AddWorkBook);
+                this._JScript.Append(Commands.ExcelVisible);
                 // The sheet must be selected and _Sheet assigned before BindData runs, because
                 // every SetRange line the handler writes resolves against _Sheet.
-                this._JScript.Append(string.Format(" _Excel.Sheets('{0}').Select;\n", "sheet1"));
+                this._JScript.Append(string.Format(Commands.SheetSelect, "sheet1"));
                 this.SetSheet("sheet1");
                 // BindData raises ItemBound once per row, and the handler writes that row's cells.
                 // The handler is detached afterwards, so a later bind does not write into this
@@ -93,11 +93,11 @@ namespace ElteFen.ReportWebEngine
             {
                 this.SetRange(item.GetCellAddress(e.RowIndex));
                 this.SetRangeStyle(e, item);
-                this._JScript.Append(string.Format("_Range.Value='{0}';\n", this.ReaplceValue(item.GetValue(e))));
+                this._JScript.Append(string.Format(Commands.SetRangeValue, this.ReplaceValue(item.GetValue(e))));
             }
         }
 
-        private string ReaplceValue(object value)
+        private string ReplaceValue(object value)
         {
             if (value == null)
             {
@@ -115,103 +115,101 @@ namespace ElteFen.ReportWebEngine
         {
             // The merge comes before any formatting, so the width, height and border lines that
             // follow apply to the whole merged region.
-            this._JScript.Append("_Range.Merge();\n");
+            this._JScript.Append(Commands.SetRangeMerge);
             if (cell.Style.Width > 0.0)
             {
                 // Splits a region such as "A1:C2" on the colon and keeps the last address, giving
                 // "C2:C2"; a single address "B3" gives "B3:B3". The width is then set on the
                 // column of that cell.
-                string region = cell.Region;
-                char[] separator = new char[] { ':' };
-                string[] strArray = region.Split(separator);
-                string str = null;
-                if (strArray.Length == 1)
+                string[] addrs = cell.Region.Split(':');
+                string columnRange;
+                if (addrs.Length == 1)
                 {
-                    str = strArray[0] + ":" + strArray[0];
+                    columnRange = addrs[0] + ":" + addrs[0];
                 }
                 else
                 {
-                    str = strArray[1] + ":" + strArray[1];
+                    columnRange = addrs[1] + ":" + addrs[1];
                 }
                 // Column width is set through the sheet by name rather than through _Range, so it
                 // does not depend on which range is current.
-                this._JScript.Append(string.Format("_Excel.Sheets('{0}').Range('{1}').ColumnWidth={2};\n", "sheet1", str, cell.Style.Width));
+                this._JScript.Append(string.Format(Commands.SetRangeColumnWidth, "sheet1", columnRange, cell.Style.Width));
             }
             if (cell.Style.Height > 0.0)
             {
-                this._JScript.Append(string.Format("_Range.RowHeight={0};\n", cell.Style.Height));
+                this._JScript.Append(string.Format(Commands.SetRangeRowHeight, cell.Style.Height));
             }
             if (cell.Style.BorderStyle == BorderStyle.All)
             {
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 5, -4142));
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 6, -4142));
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 9, 1));
-                this._JScript.Append(string.Format("_Range.Borders({0}).Weight = {1};\n", 9, cell.Style.BorderWidth));
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 7, 1));
-                this._JScript.Append(string.Format("_Range.Borders({0}).Weight = {1};\n", 7, cell.Style.BorderWidth));
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 10, 1));
-                this._JScript.Append(string.Format("_Range.Borders({0}).Weight = {1};\n", 10, cell.Style.BorderWidth));
-                this._JScript.Append(string.Format("_Range.Borders({0}).LineStyle ={1};\n", 8, 1));
-                this._JScript.Append(string.Format("_Range.Borders({0}).Weight = {1};\n", 8, cell.Style.BorderWidth));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.DiagonalDown, xlNone));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.DiagonalUp, xlNone));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.EdgeBottom, xlContinuous));
+                this._JScript.Append(string.Format(Commands.SetBorderWeight, (int)BorderIndexs.EdgeBottom, cell.Style.BorderWidth));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.EdgeLeft, xlContinuous));
+                this._JScript.Append(string.Format(Commands.SetBorderWeight, (int)BorderIndexs.EdgeLeft, cell.Style.BorderWidth));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.EdgeRight, xlContinuous));
+                this._JScript.Append(string.Format(Commands.SetBorderWeight, (int)BorderIndexs.EdgeRight, cell.Style.BorderWidth));
+                this._JScript.Append(string.Format(Commands.SetBorderLineStyle, (int)BorderIndexs.EdgeTop, xlContinuous));
+                this._JScript.Append(string.Format(Commands.SetBorderWeight, (int)BorderIndexs.EdgeTop, cell.Style.BorderWidth));
                 // Border colours are written only when BorderColor is not Automatic. Otherwise the
                 // spreadsheet application's default colour stays.
                 if (cell.Style.BorderColor != Color.none)
                 {
-                    this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 9, cell.Style.BorderColor.GetHashCode()));
-                    this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 7, cell.Style.BorderColor.GetHashCode()));
-                    this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 10, cell.Style.BorderColor.GetHashCode()));
-                    this._JScript.Append(string.Format(" _Range.Borders({0}).ColorIndex ={1};\n", 8, cell.Style.BorderColor.GetHashCode()));
+                    this._JScript.Append(string.Format(Commands.SetBorderColor, (int)BorderIndexs.EdgeBottom, cell.Style.BorderColor.GetHashCode()));
+                    this._JScript.Append(string.Format(Commands.SetBorderColor, (int)BorderIndexs.EdgeLeft, cell.Style.BorderColor.GetHashCode()));
+                    this._JScript.Append(string.Format(Commands.SetBorderColor, (int)BorderIndexs.EdgeRight, cell.Style.BorderColor.GetHashCode()));
+                    this._JScript.Append(string.Format(Commands.SetBorderColor, (int)BorderIndexs.EdgeTop, cell.Style.BorderColor.GetHashCode()));
                 }
             }
-            // A colour equal to xlNode means no font colour is set, so nothing is written. The
+            // A colour equal to xlNone means no font colour is set, so nothing is written. The
             // same check applies to the back colour below.
-            if ((int)cell.Style.ForecColor != xlNode)
+            if ((int)cell.Style.ForecColor != xlNone)
             {
-                this._JScript.Append(string.Format("_Range.font.ColorIndex={0};\n", cell.Style.ForecColor.GetHashCode()));
+                this._JScript.Append(string.Format(Commands.SetRangeFontColorIndex, cell.Style.ForecColor.GetHashCode()));
             }
             // Writes the font name only when it differs from this default family name, and escapes
             // it like a cell value.
             if (cell.Style.Font.FamilyName != "宋体")
             {
-                this._JScript.Append(string.Format("_Range.font.name='{0}';\n", this.ReaplceValue(cell.Style.Font.FamilyName)));
+                this._JScript.Append(string.Format(Commands.SetRangeFontName, this.ReplaceValue(cell.Style.Font.FamilyName)));
             }
             // A size of 9 is treated as the default, so only other sizes produce a line.
             if (cell.Style.Font.Size != 9f)
             {
-                this._JScript.Append(string.Format("_Range.font.size={0};\n", cell.Style.Font.Size));
+                this._JScript.Append(string.Format(Commands.SetRangeFontSize, cell.Style.Font.Size));
             }
             // Bool values are lower-cased so they read as script literals true/false. Only true
             // values are written.
             if (cell.Style.Font.Bold)
             {
-                this._JScript.Append(string.Format("_Range.font.bold={0};\n", cell.Style.Font.Bold.ToString().ToLower()));
+                this._JScript.Append(string.Format(Commands.SetRangeFontBold, cell.Style.Font.Bold.ToString().ToLower()));
             }
             if (cell.Style.Font.Italic)
             {
-                this._JScript.Append(string.Format("_Range.font.italic={0};\n", cell.Style.Font.Italic.ToString().ToLower()));
+                this._JScript.Append(string.Format(Commands.SetRangeFontItalic, cell.Style.Font.Italic.ToString().ToLower()));
             }
             if (cell.Style.Font.Strikeout)
             {
-                this._JScript.Append(string.Format("_Range.font.strikethrough={0};\n", cell.Style.Font.Strikeout.ToString().ToLower()));
+                this._JScript.Append(string.Format(Commands.SetRangeFontStrikethrough, cell.Style.Font.Strikeout.ToString().ToLower()));
             }
             if (cell.Style.Font.Underline)
             {
-                this._JScript.Append(string.Format("_Range.font.underline={0};\n", cell.Style.Font.Underline.ToString().ToLower()));
+                this._JScript.Append(string.Format(Commands.SetRangeFontUnderline, cell.Style.Font.Underline.ToString().ToLower()));
             }
-            if ((int)cell.Style.BackColor != xlNode)
+            if ((int)cell.Style.BackColor != xlNone)
             {
-                this._JScript.Append(string.Format("_Range.interior.colorIndex={0};\n", cell.Style.BackColor.GetHashCode()));
+                this._JScript.Append(string.Format(Commands.SetRangeInteriorColorIndex, cell.Style.BackColor.GetHashCode()));
             }
             // Horizontal alignment is always written. Vertical alignment is skipped when it is
             // Center.
-            this._JScript.Append(string.Format("_Range.HorizontalAlignment={0};\n", cell.Style.Horizontal.GetHashCode()));
+            this._JScript.Append(string.Format(Commands.SetRangeHorizontalAlignment, cell.Style.Horizontal.GetHashCode()));
             if (cell.Style.Vertical != VerticalAlignment.Center)
             {
-                this._JScript.Append(string.Format("_Range.VerticalAlignment={0};\n", cell.Style.Vertical.GetHashCode()));
+                this._JScript.Append(string.Format(Commands.SetRangeVerticalAlignment, cell.Style.Vertical.GetHashCode()));
             }
             if (cell.Style.WrapText)
             {
-                this._JScript.Append(string.Format("_Range.WrapText={0};\n", cell.Style.WrapText.ToString().ToLower()));
+                this._JScript.Append(string.Format(Commands.SetRangeWrapText, cell.Style.WrapText.ToString().ToLower()));
             }
         }
 
@@ -226,12 +224,12 @@ namespace ElteFen.ReportWebEngine
 
         private void SetSheet(string sheet)
         {
-            this._JScript.Append(string.Format("_Sheet=_Excel.Sheets('{0}');\n", sheet));
+            this._JScript.Append(string.Format(Commands.SetSheet, sheet));
         }
 
         private void SetRange(string range)
         {
-            this._JScript.Append(string.Format("_Range=_Sheet.Range('{0}');\n", range));
+            this._JScript.Append(string.Format(Commands.SetRange, range));
         }
     }
 }
