@@ -16,14 +16,14 @@ namespace ElteFen.ReportBases
 		/// <summary>
 		/// The row template being bound. The same RowItem instance is reused for every data record.
 		/// </summary>
-		private RowItem mRows;
+		private RowItem mRow;
 		/// <summary>
 		/// 当前行项
 		/// </summary>
 		public RowItem Row
 		{
-			get{return mRows;}
-			set{mRows = value;}
+			get{return mRow;}
+			set{mRow = value;}
 		}
 
 		/// <summary>

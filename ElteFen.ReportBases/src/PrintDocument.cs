@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Runtime;
 
 namespace ElteFen.ReportBases
 {
@@ -94,7 +93,7 @@ namespace ElteFen.ReportBases
 		/// <summary>
 		/// 数据项绑定
 		/// </summary>
-		protected virtual void DataItemBound(object soruce,ItemBoundArgs e)
+		protected virtual void DataItemBound(object source,ItemBoundArgs e)
 		{
 			OnItemBound(e);
 		}
@@ -199,9 +198,9 @@ namespace ElteFen.ReportBases
 			System.Collections.SortedList groupKeys = new System.Collections.SortedList();
 			foreach(GroupItem group in _GroupItems.Values)
 				groupKeys.Add(group.ParentIndex, group.Filter);
-			foreach(object item1 in groupKeys.Values)
+			foreach(object filter in groupKeys.Values)
 			{
-				item = (GroupItem)_GroupItems[item1];
+				item = (GroupItem)_GroupItems[filter];
 				foreach(RowItem ri in Heard)
 				{
 					ds = new ItemBoundArgs();
@@ -216,7 +215,6 @@ namespace ElteFen.ReportBases
 
 				if(ListTemplate!=null)
 				{
-					ListTemplate.RowIndex = RowIndex;
 					ListTemplate.DataSource = item.GetSource(DataSource);
 					ListTemplate.RowIndex = RowIndex;
 					ListTemplate.BindData();
@@ -245,9 +243,9 @@ namespace ElteFen.ReportBases
 		/// <summary>
 		/// 数据项绑定
 		/// </summary>
-		protected override void DataItemBound(object soruce, ItemBoundArgs e)
+		protected override void DataItemBound(object source, ItemBoundArgs e)
 		{
-			base.DataItemBound (soruce, e);
+			base.DataItemBound (source, e);
 		}
 		#endregion
 
@@ -258,11 +256,11 @@ namespace ElteFen.ReportBases
 		/// </summary>
 		private void analyseData()
 		{
-			string str;
+			string filter;
 			DataRowView drv;
 			for(int i = 0;i<DataSource.Count;i++)
 			{
-				str = null;
+				filter = null;
 				drv = DataSource[i];
 				foreach(string fieldname in GroupFields)
 				{
@@ -273,20 +271,20 @@ namespace ElteFen.ReportBases
 					string condition = fieldname + "='" + fieldvalue + "'";
 					if(drv[fieldname]==System.DBNull.Value)
 						condition = fieldname + " is null";
-					if(str==null)
-						str = condition;
+					if(filter==null)
+						filter = condition;
 					else
-						str = str + " and " + condition;
+						filter = filter + " and " + condition;
 				
 				}
 				// The filter text is also the key, so records with equal group values share one
 				// group. With no group fields, the key is null and Hashtable.Add throws.
-				if(!_GroupItems.ContainsKey(str))
+				if(!_GroupItems.ContainsKey(filter))
 				{
 					GroupItem item = new GroupItem();
 					item.ParentIndex = i;
-					item.Filter = str;
-					_GroupItems.Add(str,item);
+					item.Filter = filter;
+					_GroupItems.Add(filter,item);
 				}
 					
 			}

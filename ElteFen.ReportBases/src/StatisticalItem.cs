@@ -74,12 +74,12 @@ namespace ElteFen.ReportBases
 		{
 			if(e.IsListItem)
 			{
-				DataRowView draw = (DataRowView)e.DataItem;
+				DataRowView row = (DataRowView)e.DataItem;
 				// DBNull values are skipped. Any other value must parse as a double under the
 				// current culture, or double.Parse throws.
-				if(draw!=null && draw[Value.ToString()]!=System.DBNull.Value)
+				if(row!=null && row[Value.ToString()]!=System.DBNull.Value)
 				{
-					_Sum +=double.Parse(draw[Value.ToString()].ToString());
+					_Sum +=double.Parse(row[Value.ToString()].ToString());
 				}
 			}
 		}
@@ -118,12 +118,12 @@ namespace ElteFen.ReportBases
 		{
 			if(e.IsListItem)
 			{
-				DataRowView draw = (DataRowView)e.DataItem;
+				DataRowView row = (DataRowView)e.DataItem;
 				// Only rows whose value is added are counted. For example, values 4, DBNull and
 				// 8 give a sum of 12 over a count of 2, so the average is 6.
-				if(draw!=null && draw[Value.ToString()]!=System.DBNull.Value)
+				if(row!=null && row[Value.ToString()]!=System.DBNull.Value)
 				{
-					_Sum +=double.Parse(draw[Value.ToString()].ToString());
+					_Sum +=double.Parse(row[Value.ToString()].ToString());
 					_Count++;
 				}
 			}		
@@ -165,14 +165,14 @@ namespace ElteFen.ReportBases
 		{
 			if(e.IsListItem)
 			{
-				DataRowView draw = (DataRowView)e.DataItem;
-				if(draw!=null && draw[Value.ToString()]!=System.DBNull.Value)
+				DataRowView row = (DataRowView)e.DataItem;
+				if(row!=null && row[Value.ToString()]!=System.DBNull.Value)
 				{
 					// _HasValue lets the first value win even if it is negative. Without it, a max
 					// over all-negative data would stay at 0.
-					if(!_HasValue || _Max < double.Parse(draw[Value.ToString()].ToString()))
+					if(!_HasValue || _Max < double.Parse(row[Value.ToString()].ToString()))
 					{
-						_Max =double.Parse(draw[Value.ToString()].ToString());
+						_Max =double.Parse(row[Value.ToString()].ToString());
 						_HasValue = true;
 					}
 				}
@@ -206,8 +206,8 @@ namespace ElteFen.ReportBases
 	/// </summary>
 	public class MinItem : StatisticalItem
 	{
-		private double _min;
-		private bool _hasValue = false;
+		private double _Min;
+		private bool _HasValue = false;
 		#region 公共方法
 
 		/// <summary>
@@ -217,15 +217,15 @@ namespace ElteFen.ReportBases
 		{
 			if(e.IsListItem)
 			{
-				DataRowView draw = (DataRowView)e.DataItem;
-				if(draw!=null && draw[Value.ToString()]!=System.DBNull.Value)
+				DataRowView row = (DataRowView)e.DataItem;
+				if(row!=null && row[Value.ToString()]!=System.DBNull.Value)
 				{
 					// The first value seeds the minimum, so a default of 0 is never compared
 					// against positive data.
-					if(!_hasValue || _min > double.Parse(draw[Value.ToString()].ToString()))
+					if(!_HasValue || _Min > double.Parse(row[Value.ToString()].ToString()))
 					{
-						_min =double.Parse(draw[Value.ToString()].ToString());
-						_hasValue = true;
+						_Min =double.Parse(row[Value.ToString()].ToString());
+						_HasValue = true;
 					}
 				}
 			}	
@@ -236,7 +236,7 @@ namespace ElteFen.ReportBases
 		/// </summary>
 		public override object GetValue(ItemBoundArgs e)
 		{
-			return GetFormatValue(_min);
+			return GetFormatValue(_Min);
 		}
 
 		/// <summary>
@@ -244,8 +244,8 @@ namespace ElteFen.ReportBases
 		/// </summary>
 		public override void Clear()
 		{
-			_min = 0;
-			_hasValue = false;
+			_Min = 0;
+			_HasValue = false;
 		}
 		#endregion
 
